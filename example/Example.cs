@@ -1,5 +1,4 @@
 // Plays the engine's and a game's part.
-using System;
 using UnityEngine;
 
 AdsManager ads = AdsManager.Instance;

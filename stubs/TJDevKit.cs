@@ -1,6 +1,4 @@
 // Stand-in for the TJ.DevKit ad SDK: it prints what it shows.
-using System;
-using System.Collections.Generic;
 
 namespace TJ.DevKit
 {

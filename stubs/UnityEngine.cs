@@ -1,6 +1,5 @@
 // Stand-in for the Unity engine; Advance plays its clock.
 using System.Collections;
-using System.Collections.Generic;
 
 namespace UnityEngine.Events
 {

@@ -1,5 +1,3 @@
-using System;
-using System.IO;
 using TJ.DevKit;
 using UnityEngine;
 using Xunit;
