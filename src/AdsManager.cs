@@ -45,6 +45,8 @@ public class AdsManager : MonoBehaviour
 
     public void CloseBanner()
     {
+        StopAllCoroutines();
+        isBanner = false;
         TJAds.RemoveBanner();
     }
 
@@ -53,8 +55,8 @@ public class AdsManager : MonoBehaviour
         while (true)
         {
             // Removes the previous banner before each refresh so only one is shown.
-            CloseBanner();
-            // Set once and never cleared, so later ShowBanner calls do not start a second refresh
+            TJAds.RemoveBanner();
+            // Cleared only by CloseBanner, so later ShowBanner calls do not start a second refresh
             // loop.
             isBanner = true;
             TJAds.ShowBanner(new TJAds.Param()

@@ -17,6 +17,11 @@ namespace UnityEngine
             routines.Add(routine);
         }
 
+        public void StopAllCoroutines()
+        {
+            routines.Clear();
+        }
+
         public static void Advance(float seconds)
         {
             foreach (IEnumerator routine in routines)

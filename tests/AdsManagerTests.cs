@@ -26,6 +26,7 @@ public class AdsManagerTests
         MonoBehaviour.Advance(29);
         MonoBehaviour.Advance(1);
         ads.CloseBanner();
+        MonoBehaviour.Advance(30);
         Assert.Equal("banner removed\nbanner Match\nbanner removed\nbanner Match\nbanner removed\n", output.ToString());
     }
 
